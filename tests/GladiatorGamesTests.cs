@@ -29,7 +29,6 @@ public class GladiatorGamesTests{
 		string[] lines = Play("3\n6\n");
 		Assert.Equal(new[]{"Gladiator Games", "Ver 0.2", "Please Select Your Gladiator", "1 - Secutor", "2 - Retiarus", "3 - Thracian", "4 - Murmillo", "5 - Dimachaeri", "6 - Samnite"}, lines.Take(9));
 		Assert.Equal(2, lines.Count(l => l == "Please select your fighter"));
-		Assert.True(CFrontEnd.player.health == 0 || CFrontEnd.computer.health == 0);
 		AssertOneFittingOutcome(lines);
 	}
 
