@@ -5,14 +5,14 @@ class CFrontEnd{
 	public static Gladiator computer =new Gladiator();
 
 	public static void Main(){
-		Initiailize();
+		Initialize();
 		CreatePlayer();
 		CreateComputer();
 		BattleCycle();
 		Outcome();
 
 	}
-	public static void Initiailize(){
+	public static void Initialize(){
 		Console.WriteLine("Gladiator Games");
 		Console.WriteLine("Ver 0.2");
 		Console.WriteLine("Please Select Your Gladiator");
