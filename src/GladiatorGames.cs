@@ -84,22 +84,22 @@ class Gladiator{
 		/// <summary>
 		/// Numbering starts at 1 so menu choices 1 to 6 cast straight to a type.
 		/// </summary>
-		Securtor=1,
-		Retarius,
+		Secutor=1,
+		Retiarus,
 		Thracian,
 		Murmillo,
-		Diachaeri,
+		Dimachaeri,
 		Samnite
 	}
 	public int health =100;
 
 
 	public int Attack(){
-		// Next returns 0 up to attackValue minus one, so a Securtor (8) hits for at most 7.
+		// Next returns 0 up to attackValue minus one, so a Secutor (8) hits for at most 7.
 		return attackRandom.Next(attackValue);
 	}
 	public void TakeHit(int damage){
-		// Only the part of a blow above armour counts. A Retarius roll of 13 against armour 4
+		// Only the part of a blow above armour counts. A Retiarus roll of 13 against armour 4
 		// costs 9 health; a roll at or below armour does nothing.
 		if(damage>armorValue){
 			health-=  damage - armorValue;
@@ -107,17 +107,17 @@ class Gladiator{
 		}
 	}
 	public void BuildPlayer(gladiatorType incomingType){
-		if(incomingType == gladiatorType.Securtor){
+		if(incomingType == gladiatorType.Secutor){
 			attackValue = 8;
 			armorValue = 4;
-			type = gladiatorType.Securtor;
+			type = gladiatorType.Secutor;
 
 		}
 
-		else if(incomingType == gladiatorType.Retarius){
+		else if(incomingType == gladiatorType.Retiarus){
 			attackValue = 14;
 			armorValue = 8;
-			type = gladiatorType.Retarius;
+			type = gladiatorType.Retiarus;
 
 		}
 		else if(incomingType ==gladiatorType.Thracian){
@@ -132,10 +132,10 @@ class Gladiator{
 			type = gladiatorType.Murmillo;
 			
 		}
-		else if (incomingType == gladiatorType.Diachaeri){
+		else if (incomingType == gladiatorType.Dimachaeri){
 			attackValue = 6;
 			armorValue = 4;
-			type = gladiatorType.Diachaeri;
+			type = gladiatorType.Dimachaeri;
 
 		}
 		else if(incomingType == gladiatorType.Samnite){

@@ -41,22 +41,22 @@ public class GladiatorGamesTests{
 
 	[Fact]
 	public void BlowsCostOnlyWhatIsAboveArmourAndHealthStopsAtZero(){
-		var securtor = new Gladiator();
-		securtor.BuildPlayer(Gladiator.gladiatorType.Securtor);
-		securtor.TakeHit(4);
-		Assert.Equal(100, securtor.health);
-		securtor.TakeHit(13);
-		Assert.Equal(91, securtor.health);
-		var retarius = new Gladiator();
-		retarius.BuildPlayer(Gladiator.gladiatorType.Retarius);
-		retarius.TakeHit(8);
-		Assert.Equal(100, retarius.health);
-		retarius.TakeHit(13);
-		Assert.Equal(95, retarius.health);
-		retarius.TakeHit(200);
-		Assert.Equal(0, retarius.health);
+		var secutor = new Gladiator();
+		secutor.BuildPlayer(Gladiator.gladiatorType.Secutor);
+		secutor.TakeHit(4);
+		Assert.Equal(100, secutor.health);
+		secutor.TakeHit(13);
+		Assert.Equal(91, secutor.health);
+		var retiarus = new Gladiator();
+		retiarus.BuildPlayer(Gladiator.gladiatorType.Retiarus);
+		retiarus.TakeHit(8);
+		Assert.Equal(100, retiarus.health);
+		retiarus.TakeHit(13);
+		Assert.Equal(95, retiarus.health);
+		retiarus.TakeHit(200);
+		Assert.Equal(0, retiarus.health);
 		for(int i = 0; i < 200; i++){
-			Assert.InRange(securtor.Attack(), 0, 7);
+			Assert.InRange(secutor.Attack(), 0, 7);
 		}
 	}
 
